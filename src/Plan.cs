@@ -94,8 +94,7 @@ public class Plan : MonoBehaviour{
 			if(name_old==Players.username[num])
 			{
 				Times.Record_new1="裁判员撤销了上次记录\n";
-				// select_old is not reset here, so pressing undo again reverses the same action a
-				// second time.
+				// select_old is reset after the switch, so a second undo has nothing to reverse.
 				switch(select_old)
 			{
 			case 1:
@@ -148,6 +147,7 @@ public class Plan : MonoBehaviour{
 					break;
 				}
 			}
+				select_old=0;
 				WindowShow=false;
 				Times.massage_show=false;
 			Times.small_show=false;

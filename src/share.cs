@@ -11,7 +11,6 @@ public class share : MonoBehaviour
 	public Texture retur2;
 	public Texture retur3;
 	protected bool gongju=false;
-	protected bool help_show=false;
 	protected bool IsDownLoad=false;
 	public Texture2D encoded;
 	public string Lastresult;
@@ -63,7 +62,7 @@ public class share : MonoBehaviour
 		GUI.DrawTexture(new Rect(0,Screen.height/80,Screen.height/9,Screen.height/9),retur1);
 		if(GUI.Button(new Rect(0,Screen.height/80,Screen.height/9,Screen.height/9),""))
 		{
-			help_show=false;
+			Times.help_show=false;
 			Times.small_show=false;
 			Times.value=Screen.height/6;
 		}
@@ -90,7 +89,7 @@ public class share : MonoBehaviour
 		}
 		if(GUI.Button(new Rect(0,9*Screen.height/40,Screen.height/3,Screen.height/10),"Help me"))
 		{
-			help_show=true;
+			Times.help_show=true;
 		}
 		if(GUI.Button(new Rect(0,12*Screen.height/40,Screen.height/3,Screen.height/10),"Cancel"))
 		{
@@ -116,7 +115,7 @@ public class share : MonoBehaviour
 			Times.small_show=true;
 			GUI.Window (0, new Rect(Screen.height/9.5f,Screen.height/3.7f,Screen.height/3,Screen.height/2.5f), mywindow, "");
 		}
-		if(help_show)
+		if(Times.help_show)
 		{
 			Times.small_show=true;
 			GUI.Window (0, new Rect(0,0,11*Screen.height/20,Screen.height), mywindow1, "");
