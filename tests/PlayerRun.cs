@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 
@@ -10,7 +11,10 @@ namespace Tests
 	/// </summary>
 	static class PlayerRun
 	{
-		public static string Run(string scene, string dataFolder, params string[] commands)
+		/// <summary>
+		/// Each command is a line, or an array of lines.
+		/// </summary>
+		public static string RunIn(string dataFolder, string scene, params object[] commands)
 		{
 			var start = new ProcessStartInfo("dotnet")
 			{
@@ -22,16 +26,38 @@ namespace Tests
 			start.ArgumentList.Add(Path.Combine(AppContext.BaseDirectory, "Assembly-CSharp.dll"));
 			start.ArgumentList.Add(scene);
 			using var process = Process.Start(start);
-			process.StandardInput.Write(string.Join("\n", commands) + "\n");
+			foreach (object command in commands)
+				process.StandardInput.Write(string.Join("\n", command as string[] ?? new[] { (string)command }) + "\n");
 			process.StandardInput.Close();
 			string output = process.StandardOutput.ReadToEnd();
 			process.WaitForExit();
 			return output;
 		}
 
-		public static string Run(string scene, params string[] commands)
+		public static string Run(string scene, params object[] commands)
 		{
-			return Run(scene, NewFolder(), commands);
+			return RunIn(NewFolder(), scene, commands);
+		}
+
+		/// <summary>
+		/// level_one's + icon, then the editor's number and name fields and 完成.
+		/// </summary>
+		public static string[] AddPlayer(string number, string name)
+		{
+			return new[] { "click 380 60", "click 290 350", "type " + number, "click 270 414", "type " + name, "click 260 486" };
+		}
+
+		/// <summary>
+		/// From main, through the given entry click, five starters P1..P5 numbered from first, then
+		/// the close icon back to main.
+		/// </summary>
+		public static string[] Roster(string entry, int first)
+		{
+			var commands = new List<string> { entry };
+			for (int i = 0; i < 5; i++)
+				commands.AddRange(AddPlayer((first + i).ToString(), "P" + (first + i)));
+			commands.Add("click 60 60");
+			return commands.ToArray();
 		}
 
 		public static string NewFolder()

@@ -9,7 +9,7 @@ namespace Tests
 		public void MainShowsEmptyScoresClockAndWritesQrImage()
 		{
 			string folder = PlayerRun.NewFolder();
-			string screen = PlayerRun.Run("main", folder, "show");
+			string screen = PlayerRun.RunIn(folder, "main", "show");
 			Assert.Contains("box 20,100 200x200 \"0\"", screen);
 			Assert.Contains("box 220,100 200x200 \"0\"", screen);
 			Assert.Contains("\"第1节  \\n\"", screen);
