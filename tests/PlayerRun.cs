@@ -1,7 +1,7 @@
 using System;
-using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 
 namespace Tests
 {
@@ -40,24 +40,22 @@ namespace Tests
 		}
 
 		/// <summary>
-		/// level_one's + icon, then the editor's number and name fields and 完成.
+		/// In level_one, for each player numbered from first: the + icon, then the editor's number
+		/// and name (P and the number) and 完成.
 		/// </summary>
-		public static string[] AddPlayer(string number, string name)
+		public static string[] AddPlayers(int first, int count)
 		{
-			return new[] { "click 380 60", "click 290 350", "type " + number, "click 270 414", "type " + name, "click 260 486" };
+			return Enumerable.Range(first, count).SelectMany(n => new[]
+				{ "click 380 60", "click 290 350", "type " + n, "click 270 414", "type P" + n, "click 260 486" }).ToArray();
 		}
 
 		/// <summary>
-		/// From main, through the given entry click, five starters P1..P5 numbered from first, then
-		/// the close icon back to main.
+		/// From main, through the given entry click, five starters numbered from first, then the
+		/// close icon back to main.
 		/// </summary>
 		public static string[] Roster(string entry, int first)
 		{
-			var commands = new List<string> { entry };
-			for (int i = 0; i < 5; i++)
-				commands.AddRange(AddPlayer((first + i).ToString(), "P" + (first + i)));
-			commands.Add("click 60 60");
-			return commands.ToArray();
+			return AddPlayers(first, 5).Prepend(entry).Append("click 60 60").ToArray();
 		}
 
 		public static string NewFolder()

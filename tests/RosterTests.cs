@@ -1,4 +1,3 @@
-using System.Linq;
 using Xunit;
 using static Tests.PlayerRun;
 
@@ -34,8 +33,8 @@ namespace Tests
 		[Fact]
 		public void CloseNeedsExactlyFiveStartersMovedToTheFirstSlots()
 		{
-			string screens = Run("main", TeamAImage, Enumerable.Range(1, 4).SelectMany(i => AddPlayer(i.ToString(), "P" + i)).ToArray(),
-				Close, "show", TipOk, AddPlayer("5", "P5"), AddPlayer("6", "P6"), AddPlayer("7", "P7"),
+			string screens = Run("main", TeamAImage, AddPlayers(1, 4),
+				Close, "show", TipOk, AddPlayers(5, 3),
 				"click 60 640", Close, "show", TipOk, "click 60 240", Close, "show");
 			Assert.Equal(1, Count(screens, "不足五人"));
 			Assert.Equal(1, Count(screens, "超过五人"));
@@ -46,7 +45,7 @@ namespace Tests
 		[Fact]
 		public void EditKeepsTypedTextAndDeleteEmptiesTheRow()
 		{
-			string screen = Run("main", TeamAImage, Enumerable.Range(1, 5).SelectMany(i => AddPlayer(i.ToString(), "P" + i)).ToArray(),
+			string screen = Run("main", TeamAImage, AddPlayers(1, 5),
 				"click 396 314", "click 290 350", "type 9", Done, "click 396 394", "click 170 486", "show");
 			Assert.Contains("button 20,280 80x80 \"29\"", screen);
 			Assert.Contains("label 120,280 100x80 \"P2\"", screen);
