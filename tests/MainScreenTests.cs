@@ -1,7 +1,6 @@
 using System.Linq;
 using Xunit;
 using static Tests.PlayerRun;
-using static Tests.RosterTests;
 
 namespace Tests
 {

@@ -58,6 +58,11 @@ namespace Tests
 			return AddPlayers(first, 5).Prepend(entry).Append("click 60 60").ToArray();
 		}
 
+		public static int Count(string text, string part)
+		{
+			return text.Split(part).Length - 1;
+		}
+
 		public static string NewFolder()
 		{
 			string folder = Path.Combine(Path.GetTempPath(), "player-" + Guid.NewGuid());

@@ -7,11 +7,6 @@ namespace Tests
 	{
 		const string TeamAImage = "click 100 500", Close = "click 60 60", TipOk = "click 210 470", Done = "click 260 486";
 
-		internal static int Count(string text, string part)
-		{
-			return text.Split(part).Length - 1;
-		}
-
 		[Fact]
 		public void TeamAFiveStartersShowOnMain()
 		{
