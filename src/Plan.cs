@@ -160,11 +160,15 @@ public class Plan : MonoBehaviour{
 		GUI.skin.button.fontSize=Screen.height/18;
 		if (GUI.Button(new Rect(Screen.height/10, Screen.height/3+Screen.height*7.5f/23, Screen.height*2/30, Screen.height*1.5f/25), string.Empty))//取消键
 		{
+			one=false;
+			two=false;
+			three=false;
+			wrong=false;
 			Times.small_show=false;
 			WindowShow=false;
 		}
 		// Confirm applies only when exactly one toggle is on; with none set it still closes the
-		// window and updates name_old.
+		// window and updates name_old, and leaves nothing to undo.
 		if (GUI.Button(new Rect(1.2f*Screen.height/4, Screen.height/3+Screen.height*7.5f/23, Screen.height*2.5f/25, Screen.height*1.5f/25), string.Empty))//确认键
 		{
 			if(one&&!two&&!three&&!wrong)
@@ -214,6 +218,10 @@ public class Plan : MonoBehaviour{
 				Players.foul[num]+=1;
 				Times.Record_new1=Players.number[num].ToString()+"号球员"+Players.username[num].ToString()+"在第"+Times.timer_section.ToString()+"节"+Times.timer_minute.ToString()+":"+ Times.timer_second.ToString()+"犯规一次\n";
 				select_old=4;
+			}
+			else
+			{
+				select_old=0;
 			}
 			// Reset every toggle so the next player's window starts empty.
 			one=false;

@@ -47,5 +47,13 @@ namespace Tests
 			Assert.Contains("box 20,100 200x200 \"0\"", screen);
 			Assert.Contains("label 90,310 120x76 \"得分：0分\\n犯规：0次\"", screen);
 		}
+
+		[Fact]
+		public void EmptyConfirmLeavesThatPlayerNothingToUndo()
+		{
+			string screen = Run("main", TeamA, FirstA, PlusThree, Confirm, SecondA, Confirm, SecondA, Undo, "show");
+			Assert.Contains("box 20,100 200x200 \"3\"", screen);
+			Assert.Contains("label 90,386 120x76 \"得分：0分\\n犯规：0次\"", screen);
+		}
 	}
 }
