@@ -58,18 +58,20 @@ public class Players : MonoBehaviour {
 
 	/// <summary>
 	/// A team whose Show flag is still false starts empty; once its flag is set, its slots are kept
-	/// and k points at its last slot.
+	/// and k points at its last filled slot.
 	/// </summary>
 	void Start () {
 
 		if(Plan.A_write&&Show_A==false)
 			k=-1;
 		else if(Plan.A_write&&Show_A==true)
-		   	k=11;
+		   	for(k=11;k>=0&&number[k]==string.Empty&&username[k]==string.Empty;)
+				k--;
 		else if(Plan.A_write==false&&Show_B==false)
 			k=11;
 		else if(Plan.A_write==false&&Show_B==true)
-			k=23;
+			for(k=23;k>11&&number[k]==string.Empty&&username[k]==string.Empty;)
+				k--;
 
 
 		// Only the current team's half is reset, so the other team's saved roster stays intact.
@@ -322,13 +324,14 @@ public class Players : MonoBehaviour {
 
    
 		// A new row takes the starter mark in the first five positions (0-4) and the substitute
-		// mark after that.
+		// mark after that, once, so the user can change it afterwards.
 		if(Plan.A_write&&Show_A==false&&insert==true&&k<=11)
 		  {
 			  if(k<=4)
 				  order[k]="首发";
 			  else if(k>4&&k<=11)
 				  order[k]="替补";
+			insert=false;
 			GUI.DrawTexture(new Rect(Screen.height/40,(k+2.5f)*Screen.height/10,Screen.height/10,Screen.height/10),color[k]);
 			GUI.Button(new Rect(Screen.height/40,(k+2.5f)*Screen.height/10,Screen.height/10,Screen.height/10),number[k]);
 			GUI.Label(new Rect((6f*Screen.height/40),(k+2.5f)*Screen.height/10,2.5f*Screen.height/20,Screen.height/10),username[k]);
@@ -417,12 +420,13 @@ public class Players : MonoBehaviour {
 				  order[k]="首发";
 			  else if(k>16&&k<=23)
 				  order[k]="替补";
-			GUI.DrawTexture(new Rect(Screen.height/40,(k+2.5f)*Screen.height/10,Screen.height/10,Screen.height/10),color[k]);
-			GUI.Button(new Rect(Screen.height/40,(k+2.5f)*Screen.height/10,Screen.height/10,Screen.height/10),number[k]);
-			GUI.Label(new Rect((6f*Screen.height/40),(k+2.5f)*Screen.height/10,2.5f*Screen.height/20,3*Screen.height/10),username[k]);
-			GUI.Label(new Rect((11*Screen.height/40),(k+2.5f)*Screen.height/10,Screen.height/10,3*Screen.height/10),score[k].ToString());
-			GUI.Label(new Rect((15*Screen.height/40),(k+2.5f)*Screen.height/10,Screen.height/10,3*Screen.height/10),foul[k].ToString());
-			GUI.DrawTexture(new Rect((18.5f*Screen.height/40),(k+2.6f)*Screen.height/10,Screen.height/15,Screen.height/15),clear[k]);
+			insert=false;
+			GUI.DrawTexture(new Rect(Screen.height/40,(k-9.5f)*Screen.height/10,Screen.height/10,Screen.height/10),color[k]);
+			GUI.Button(new Rect(Screen.height/40,(k-9.5f)*Screen.height/10,Screen.height/10,Screen.height/10),number[k]);
+			GUI.Label(new Rect((6f*Screen.height/40),(k-9.5f)*Screen.height/10,2.5f*Screen.height/20,3*Screen.height/10),username[k]);
+			GUI.Label(new Rect((11*Screen.height/40),(k-9.5f)*Screen.height/10,Screen.height/10,3*Screen.height/10),score[k].ToString());
+			GUI.Label(new Rect((15*Screen.height/40),(k-9.5f)*Screen.height/10,Screen.height/10,3*Screen.height/10),foul[k].ToString());
+			GUI.DrawTexture(new Rect((18.5f*Screen.height/40),(k-9.4f)*Screen.height/10,Screen.height/15,Screen.height/15),clear[k]);
 		}
 
 		if(Plan.A_write==false)

@@ -49,6 +49,22 @@ namespace Tests
 		}
 
 		[Fact]
+		public void NewestRowMarkCanBeChanged()
+		{
+			const string SixthRow = "click 60 640";
+			Assert.Contains("超过五人", Run("main", TeamAImage, AddPlayers(1, 6), SixthRow, Close, "show"));
+			Assert.Contains("超过五人", Run("level_one", AddPlayers(21, 6), SixthRow, Close, "show"));
+		}
+
+		[Fact]
+		public void ReturningToASavedTeamAddsAfterItsLastPlayer()
+		{
+			string screen = Run("main", Roster(TeamAImage, 1), "click 50 750", AddPlayers(6, 1), "show");
+			Assert.Contains("button 20,600 80x80 \"6\"", screen);
+			Assert.DoesNotContain("button 20,680", screen);
+		}
+
+		[Fact]
 		public void TeamBRosterShowsBesideTeamA()
 		{
 			string screen = Run("main", Roster("click 50 750", 1), Roster("click 340 500", 21), "show");
