@@ -164,7 +164,7 @@ public class Times : MonoBehaviour
 			{
 				jump=true;
 				overtime=true;
-				timer_minute=12;
+				timer_minute=5;
 				timer_second = 0;
 				timer_section++;
 				start=false;
@@ -175,8 +175,8 @@ public class Times : MonoBehaviour
 				overtime=false;
 			}
 		}
-		// Record_new1 is appended to Record only when it differs from the last appended entry, so
-		// posting the same text twice in a row logs it once.
+		// Record_new1 is appended to Record once, then both are cleared, so posting the same text
+		// twice in a row logs it twice.
 		if(Record_new1==Record_new2)
 		{
 			return;
@@ -184,7 +184,7 @@ public class Times : MonoBehaviour
 		if(Record_new1!=Record_new2)
 		{
 			Record=Record+Record_new1;
-			Record_new2=Record_new1;
+			Record_new2=Record_new1=string.Empty;
 		}
 	}
 	/// <summary>

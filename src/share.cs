@@ -90,6 +90,7 @@ public class share : MonoBehaviour
 		if(GUI.Button(new Rect(0,9*Screen.height/40,Screen.height/3,Screen.height/10),"Help me"))
 		{
 			Times.help_show=true;
+			gongju=false;
 		}
 		if(GUI.Button(new Rect(0,12*Screen.height/40,Screen.height/3,Screen.height/10),"Cancel"))
 		{

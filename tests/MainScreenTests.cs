@@ -19,7 +19,7 @@ namespace Tests
 			Assert.Contains("label 154,0 133x80 \"第2节  \\n\"", screens);
 			Assert.Contains("label 154,20 133x80 \"12:00\"", screens);
 			Assert.Contains("本场结束\n", screens);
-			Assert.Contains("label 154,0 133x100 \"第5节  \\n12:0\"", screens);
+			Assert.Contains("label 154,0 133x100 \"第5节  \\n5:0\"", screens);
 		}
 
 		[Fact]
@@ -33,9 +33,10 @@ namespace Tests
 		[Fact]
 		public void LogWindowListsRecordsScrollsAndCloses()
 		{
-			string screens = Run("main", Roster("click 100 500", 1), "click 150 340", "click 200 398", "click 300 690",
-				"click 370 50", "show", "press 200 600", "move 200 400", "wait 1", "release", "show", Back, "show");
-			Assert.Contains("box 20,133 400x4000 \"1号球员P1在第1节12:0得2分\\n\"", screens);
+			string[] plusTwo = { "click 150 340", "click 200 398", "click 300 690" };
+			string screens = Run("main", Roster("click 100 500", 1), plusTwo, plusTwo, "click 370 50", "show",
+				"press 200 600", "move 200 400", "wait 1", "release", "show", Back, "show");
+			Assert.Contains("box 20,133 400x4000 \"1号球员P1在第1节12:0得2分\\n1号球员P1在第1节12:0得2分\\n\"", screens);
 			Assert.Contains("box 20,-107 400x4000", screens);
 			Assert.Equal(2, Count(screens, "window 0,0 440x800 \" \""));
 		}
@@ -44,11 +45,12 @@ namespace Tests
 		public void ToolsMenuDownloadHelpCancelAndGameOver()
 		{
 			string screens = Run("main", Tools, "click 200 270", "show", "click 200 570",
-				Tools, "click 200 430", "show", Back, ToolsCancel, "show", Tools, "click 200 356", "show");
+				Tools, "click 200 430", "show", Back, "show", Tools, "click 200 356", "show");
 			Assert.Contains("  texture 84,216 320x320 256x256", screens);
 			Assert.Equal(1, Count(screens, "button 84,536 320x80 \"Cancel\""));
 			Assert.Equal(1, Count(screens, "box 20,133 400x4000 \"一.软件使用方法"));
-			Assert.Equal(1, Count(screens, "\"Download\""));
+			Assert.DoesNotContain("\"Download\"", screens);
+			Assert.Equal(3, Count(screens, "banckground1"));
 		}
 
 		[Fact]
