@@ -149,7 +149,7 @@ public class Plan : MonoBehaviour{
 			}
 				select_old=0;
 				WindowShow=false;
-				Times.massage_show=false;
+				Times.message_show=false;
 			Times.small_show=false;
 			}
 			else
@@ -229,7 +229,7 @@ public class Plan : MonoBehaviour{
 			three=false;
 			wrong=false;
 			WindowShow=false;
-			Times.massage_show=false;
+			Times.message_show=false;
 			Times.small_show=false;
 			// Remember who was recorded so a later undo can check it targets the same player.
 			name_old=Players.username[num];

@@ -21,14 +21,14 @@ public class Times : MonoBehaviour
 	public Texture B_1;
 	public Texture B_2;
 
-	public static  string rouls;
+	public static  string rules;
 	public static int timer_second;
 	public static int timer_section=1;
 	public static int timer_minute=12;
-	public static  float timmer=1;//定义用作减计时器计数器的变量
-	public static float value;
-	public static float value1;
-	public static float value2;
+	public static  float timer=1;//定义用作减计时器计数器的变量
+	public static float scroll_y;
+	public static float press_y;
+	public static float drag_y;
 	public static float size_new;
 	public static bool small_show=false;
 	public static bool start=false;
@@ -40,14 +40,14 @@ public class Times : MonoBehaviour
 	public static bool Esc=false;
 	public static bool jump=false;
 	public static float timer_jump=5f;
-	public static bool massage_show=false;
+	public static bool message_show=false;
 	public static bool help_show=false;
 	void Start ()
 	{
-		// value is the shared vertical offset for both the log box and the help text box; it
+		// scroll_y is the shared vertical offset for both the log box and the help text box; it
 		// starts at the top limit.
-		value=Screen.height/6;
-		rouls=
+		scroll_y=Screen.height/6;
+		rules=
 			"一.软件使用方法:" +"\n\n"+
 			"1>首先点击 空白区域/球队编号 进入编辑界面，编辑队员的编号和姓名；"+"\n\n"+
 			"2>编辑无误（编辑有错误会有提示框提醒）的情况下点击“完成编辑”按钮 进入赛场的主界面"+"\n\n"+
@@ -81,32 +81,32 @@ public class Times : MonoBehaviour
 	{		
 		if(Input.GetMouseButtonDown(0))
 		{
-			value1=Input.mousePosition.y;
+			press_y=Input.mousePosition.y;
 		}
 		if(Input.GetMouseButton(0))
 		{
-			value2=Input.mousePosition.y-value1;			
+			drag_y=Input.mousePosition.y-press_y;			
 		}
 		if(Input.GetMouseButtonUp(0))
 		{
 			// Releasing the touch stops the scroll by zeroing the drag delta.
-			value2=0f;
+			drag_y=0f;
 		}
 		// Clamps the scroll offset to between Screen.height/6 at the top and -4*Screen.height
 		// before the drag is applied, so one frame can overshoot the bounds by at most one step.
-		if(value>Screen.height/6)
+		if(scroll_y>Screen.height/6)
 		{
-			value=Screen.height/6;
+			scroll_y=Screen.height/6;
 		}
-		if(value<-4*Screen.height)
+		if(scroll_y<-4*Screen.height)
 		{
-			value=-4*Screen.height;
+			scroll_y=-4*Screen.height;
 		}
-		if(value<=Screen.height/6&&value>=-4*Screen.height)
+		if(scroll_y<=Screen.height/6&&scroll_y>=-4*Screen.height)
 		{
 		// Drag distance is measured from the press point, so holding still after dragging keeps
 		// scrolling at a tenth of that distance per frame.
-		value-=value2/10;
+		scroll_y-=drag_y/10;
 		}
 		if(jump==true)
 		{
@@ -128,12 +128,12 @@ public class Times : MonoBehaviour
 			small_show=true;
 			Esc=true;
 		}
-		timmer-=Time.deltaTime;
-		// Only counts down while start is true and minutes are non-negative; timmer keeps falling
+		timer-=Time.deltaTime;
+		// Only counts down while start is true and minutes are non-negative; timer keeps falling
 		// while paused, so the first tick after resuming can come on the very next frame.
-		if (timmer <= 0 && timer_minute >= 0&&start==true)
+		if (timer <= 0 && timer_minute >= 0&&start==true)
 		{        
-			// Decrements one second per elapsed timmer period; when seconds go below zero a minute
+			// Decrements one second per elapsed timer period; when seconds go below zero a minute
 			// is borrowed, so 12:00 becomes 11:59 on the first tick.
 			timer_second--;            
 			if (timer_second < 0)            
@@ -141,7 +141,7 @@ public class Times : MonoBehaviour
 				timer_minute--;
 				timer_second = 59;
 			}
-			timmer = 1;
+			timer = 1;
 		}
 
 		// A minute value of -1 means the period has run out, since the tick borrows from minutes
@@ -188,20 +188,20 @@ public class Times : MonoBehaviour
 		}
 	}
 	/// <summary>
-	/// Log window: the Record box scrolls by value, and the back button closes it and resets the
-	/// scroll to the top.
+	/// Log window: the Record box scrolls by scroll_y, and the back button closes it and resets
+	/// the scroll to the top.
 	/// </summary>
 	void mywindow(int windowID)
 	{
 		GUI.DrawTexture(new Rect(0,0,11*Screen.height/20,Screen.height),bank2);
-		GUI.Box(new Rect(Screen.height/40,value,Screen.height/2,5*Screen.height),Record);
+		GUI.Box(new Rect(Screen.height/40,scroll_y,Screen.height/2,5*Screen.height),Record);
 		GUI.DrawTexture(new Rect(0,0,11*Screen.height/20,Screen.height/8),retur2);
 		GUI.DrawTexture(new Rect(0,Screen.height/80,Screen.height/9,Screen.height/9),retur1);
 		if(GUI.Button(new Rect(0,Screen.height/80,Screen.height/9,Screen.height/9)," "))
 		{
 			small_show=false;
-			massage_show=false;
-			value=Screen.height/6;
+			message_show=false;
+			scroll_y=Screen.height/6;
 		}
 	}
 	/// <summary>
@@ -295,11 +295,11 @@ public class Times : MonoBehaviour
 		GUI.DrawTexture(new Rect(Screen.height/2.5f,0,Screen.height/8,Screen.height/8),helps);
 		if(GUI.Button(new Rect(Screen.height/2.5f,0,Screen.height/8,Screen.height/8),"")&&small_show==false)
 		{
-			massage_show=true;
+			message_show=true;
 		}
 		// The log window opens only when neither the help window nor Plan's window is showing;
 		// opening it also sets small_show so clicks on the main screen stay blocked.
-		if(massage_show==true&&help_show==false&&Plan.WindowShow==false)
+		if(message_show==true&&help_show==false&&Plan.WindowShow==false)
 		{
 			small_show=true;
 			GUI.Window (0, new Rect(0,0,11*Screen.height/20,Screen.height), mywindow, " ");

@@ -54,9 +54,9 @@ public class share : MonoBehaviour
 	void mywindow1(int windowID)
 	{
 		GUI.DrawTexture(new Rect(0,0,11*Screen.height/20,Screen.height),bank2);
-		// Help text shares Times.value with the log, so scrolling position carries between the two
-		// and is reset on close.
-		GUI.Box(new Rect(Screen.height/40,Times.value,Screen.height/2,5*Screen.height),Times.rouls);
+		// Help text shares Times.scroll_y with the log, so scrolling position carries between the
+		// two and is reset on close.
+		GUI.Box(new Rect(Screen.height/40,Times.scroll_y,Screen.height/2,5*Screen.height),Times.rules);
 		GUI.DrawTexture(new Rect(0,0,11*Screen.height/20,Screen.height/8),retur2);
 		GUI.DrawTexture(new Rect(Screen.height/8,Screen.height/50,Screen.height/3.3f,Screen.height/10),retur3);
 		GUI.DrawTexture(new Rect(0,Screen.height/80,Screen.height/9,Screen.height/9),retur1);
@@ -64,7 +64,7 @@ public class share : MonoBehaviour
 		{
 			Times.help_show=false;
 			Times.small_show=false;
-			Times.value=Screen.height/6;
+			Times.scroll_y=Screen.height/6;
 		}
 	}
 	void DownLoadMenu(int windowsID)
