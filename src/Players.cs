@@ -37,12 +37,12 @@ public class Players : MonoBehaviour {
 	/// B is empty.
 	/// </summary>
 	protected static int k;
-	protected float size_new;
-	protected float h;
-	protected float Sc_h;
+	protected float press_y;
+	protected float drag_y;
+	protected float scroll_y;
 
 	protected static int old_k=0;
-	public static bool Modifty=false;
+	public static bool Modify=false;
 	public static bool insert_player=false;
 	public static bool Show_A=false;
 	public static bool Show_B=false;
@@ -106,38 +106,36 @@ public class Players : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// Drag scrolling: h is the distance from the press point and is subtracted every frame, so the
-	/// list scrolls faster the further the finger is held from where it pressed.
+	/// Drag scrolling: drag_y is the distance from the press point and is subtracted every frame, so
+	/// the list scrolls faster the further the finger is held from where it pressed.
 	/// </summary>
 	void Update () {
 		// The list can't be pulled below its top edge.
-		if(Sc_h>0)
-			Sc_h=0;
-		// Lower limit: with height 800, once Sc_h drops below -8000 it is held at -8000, so the
-		// window top sits at y = -400 (Sc_h is divided by 20 when drawn).
-		if(Sc_h/20 < -Screen.height/2)
-			Sc_h=-10*Screen.height;
+		if(scroll_y>0)
+			scroll_y=0;
+		// Lower limit: with height 800, once scroll_y drops below -8000 it is held at -8000, so
+		// the window top sits at y = -400 (scroll_y is divided by 20 when drawn).
+		if(scroll_y/20 < -Screen.height/2)
+			scroll_y=-10*Screen.height;
 			
 
 				if(Input.GetMouseButtonDown(0))
 				{
-					Vector3 A=Input.mousePosition;
-					size_new=A.y;
+					press_y=Input.mousePosition.y;
 				}
 
 				if(Input.GetMouseButton(0))
 				{
-				Vector3 B=Input.mousePosition;
-				h=B.y-size_new;
+				drag_y=Input.mousePosition.y-press_y;
 				}
 
 				if(Input.GetMouseButtonUp(0))
 				{
-					h=0;
+					drag_y=0;
 				}
 				
 				
-                 Sc_h=Sc_h-h;
+                 scroll_y=scroll_y-drag_y;
 	}
 	
 	/// <summary>
@@ -170,10 +168,10 @@ public class Players : MonoBehaviour {
 				small_show=false;
 			// After editing an existing row, k goes back to the last filled slot so later
 			// additions append after it.
-			if(Modifty)
+			if(Modify)
 			{
 			k=old_k;
-			Modifty=false;
+			Modify=false;
 			}
 			}
 		}
@@ -189,10 +187,10 @@ public class Players : MonoBehaviour {
 			score[k]=0;
 			insert_player=false;
 			small_show=false;
-			if(Modifty)
+			if(Modify)
 			{
 			k=old_k;
-			Modifty=false;
+			Modify=false;
 			}
 		}
 	}
@@ -227,12 +225,12 @@ public class Players : MonoBehaviour {
 	{
 		 GUI.DrawTexture(new Rect(0,0,11*Screen.height/20,1.5f*Screen.height),banckgrand);
 		 GUI.DrawTexture(new Rect(Screen.height/40,2.8f*Screen.height/19,Screen.height/2,1.5f*Screen.height),paper);
-		GUI.skin.label.fontSize=(int)(Screen.height/35);
+		GUI.skin.label.fontSize=Screen.height/35;
 		GUI.Label(new Rect(Screen.height/40,3.5f*Screen.height/19,Screen.height/8,Screen.height/20),"选择上场");
 		GUI.Label(new Rect(7*Screen.height/40,3.5f*Screen.height/19,Screen.height/10,Screen.height/20),"姓名");
 		GUI.Label(new Rect(11*Screen.height/40,3.5f*Screen.height/19,Screen.height/10,Screen.height/20),"得分");
 		GUI.Label(new Rect(15*Screen.height/40,3.5f*Screen.height/19,Screen.height/10,Screen.height/20),"犯规");
-		GUI.skin.label.fontSize=(int)(Screen.height/25);
+		GUI.skin.label.fontSize=Screen.height/25;
 
 		if(Plan.A_write)
 	    {
@@ -364,7 +362,7 @@ public class Players : MonoBehaviour {
 			// restored.
 			if(GUI.Button(new Rect((18.5f*Screen.height/40),(i+2.6f)*Screen.height/10,Screen.height/15,Screen.height/15),string.Empty))
 			{
-				Modifty=true;
+				Modify=true;
 				old_k=k;
 				small_show=true;
 				insert_player=true;
@@ -379,25 +377,25 @@ public class Players : MonoBehaviour {
 		{
 			if(order[i]=="替补")
 			{
-				string tempp;
-                string tempp1;
-                string tempp2;
+				string _number;
+                string _username;
+                string _order;
                 int _score, _foul;
 				for(int j=5;j<=11;j++)
 				{
 					if(order[j]=="首发")
 					{
-                        tempp2=order[i];
+                        _order=order[i];
 						order[i]=order[j];
-						order[j]=tempp2;
+						order[j]=_order;
 
-                        tempp1=username[i];
+                        _username=username[i];
 						username[i]=username[j];
-						username[j]=tempp1;
+						username[j]=_username;
 
-                        tempp=number[i];
+                        _number=number[i];
 						number[i]=number[j];
-						number[j]=tempp;
+						number[j]=_number;
 
 						_score=score[i];
 						score[i]=score[j];
@@ -451,7 +449,7 @@ public class Players : MonoBehaviour {
 
 			if(GUI.Button(new Rect((18.5f*Screen.height/40),(i-9.4f)*Screen.height/10,Screen.height/15,Screen.height/15),string.Empty))
 			{
-				Modifty=true;
+				Modify=true;
 				old_k=k;
 				small_show=true;
 				insert_player=true;
@@ -465,25 +463,25 @@ public class Players : MonoBehaviour {
 		{
 		if(order[i]=="替补")
 		{
-			string tempp;
-			string tempp1;
-			string tempp2;
+			string _number;
+			string _username;
+			string _order;
 			int _score,_foul;
 			for(int j=17;j<=23;j++)
 			{
 				if(order[j]=="首发")
 				{
-					tempp2=order[i];
+					_order=order[i];
 						order[i]=order[j];
-						order[j]=tempp2;
+						order[j]=_order;
 
-					tempp1=username[i];
+					_username=username[i];
 						username[i]=username[j];
-						username[j]=tempp1;
+						username[j]=_username;
 
-						tempp=number[i];
+						_number=number[i];
 						number[i]=number[j];
-						number[j]=tempp;
+						number[j]=_number;
 
 							_score=score[i];
 						score[i]=score[j];
@@ -505,23 +503,23 @@ public class Players : MonoBehaviour {
 	 /// </summary>
 	 void OnGUI() {
         GUI.skin=skins;
-		GUI.skin.box.fontSize=(int)(Screen.height/20);
-		GUI.skin.label.fontSize=(int)(Screen.height/25);
-		GUI.skin.textField.fontSize=(int)(Screen.height/25);
-		GUI.skin.button.fontSize=(int)(Screen.height/25);
-		GUI.skin.window.fontSize=(int)(Screen.height/30);
+		GUI.skin.box.fontSize=Screen.height/20;
+		GUI.skin.label.fontSize=Screen.height/25;
+		GUI.skin.textField.fontSize=Screen.height/25;
+		GUI.skin.button.fontSize=Screen.height/25;
+		GUI.skin.window.fontSize=Screen.height/30;
 
 
 // Read-only copy of the list, shown behind the popups while one is open.
 if(small_show)
 {
 
-GUI.skin.label.fontSize=(int)(Screen.height/40);
+GUI.skin.label.fontSize=Screen.height/40;
 GUI.Label(new Rect(0,3.5f*Screen.height/19,Screen.height/5,Screen.height/20),"选择上场");
 		GUI.Label(new Rect(8*Screen.height/40,3.5f*Screen.height/19,Screen.height/10,Screen.height/20),"姓名");
 		GUI.Label(new Rect(12*Screen.height/40,3.5f*Screen.height/19,Screen.height/10,Screen.height/20),"得分");
 		GUI.Label(new Rect(17*Screen.height/40,3.5f*Screen.height/19,Screen.height/10,Screen.height/20),"犯规");
-		GUI.skin.label.fontSize=(int)(Screen.height/25);
+		GUI.skin.label.fontSize=Screen.height/25;
 
 	if(Plan.A_write)
 		{
@@ -573,7 +571,7 @@ GUI.Label(new Rect(0,3.5f*Screen.height/19,Screen.height/5,Screen.height/20),"�
 
 		// The list window follows the scroll offset. The popups below are drawn at fixed positions
 		// and don't scroll.
-		GUI.Window(0, new Rect(0f,(Sc_h/20),11*Screen.height/20,1.5f*Screen.height),mywindow3,string.Empty);
+		GUI.Window(0, new Rect(0f,(scroll_y/20),11*Screen.height/20,1.5f*Screen.height),mywindow3,string.Empty);
 
 		if(insert_player)
 	    GUI.Window(0, new Rect(Screen.height/9.5f,Screen.height/3.7f,Screen.height/3,Screen.height/2.5f),mywindow,string.Empty);
