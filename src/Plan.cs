@@ -52,7 +52,7 @@ public class Plan : MonoBehaviour{
 	/// <summary>
 	/// Popup for the selected player num: pick an action, then confirm, cancel or undo.
 	/// </summary>
-	void mywindow (int windowID)
+	void ScoreWindow (int windowID)
 	{
 		GUI.Button(new Rect((Screen.height)*1.3f/7, Screen.height/18f, Screen.height/12, Screen.height/13),Players.number[num].ToString());//队内编号
 		one=GUI.Toggle(new Rect(Screen.height/6, Screen.height/6+Screen.height*1.5f/25, Screen.height*3/15, Screen.height/26), one, "得分：+1");
@@ -349,7 +349,7 @@ public class Plan : MonoBehaviour{
 			// small_show marks the popup as open so the other buttons ignore clicks until it
 			// closes.
 			Times.small_show=true;
-			GUI.Window(0, new Rect(Screen.height/40, Screen.height/5.7f, Screen.height/2, Screen.height*1.5f/2), mywindow, "篮球队员");
+			GUI.Window(0, new Rect(Screen.height/40, Screen.height/5.7f, Screen.height/2, Screen.height*1.5f/2), ScoreWindow, "篮球队员");
 		}
 	}
 }

@@ -141,7 +141,7 @@ public class Players : MonoBehaviour {
 	/// <summary>
 	/// Editor popup for slot k; fields are capped at 15 characters.
 	/// </summary>
-	private void mywindow(int windowID)
+	private void EditWindow(int windowID)
 	{
          if(Plan.A_write)
 		     GUI.DrawTexture(new Rect(0,0,Screen.height/3,Screen.height/2.5f),A_write);
@@ -199,7 +199,7 @@ public class Players : MonoBehaviour {
 	/// Message popup; the empty-field message only closes itself so the editor stays open, while
 	/// the starter-count messages also clear small_show.
 	/// </summary>
-	private void mywindow1(int windowID)
+	private void TipWindow(int windowID)
 	{
          if(Plan.A_write)
 		     GUI.DrawTexture(new Rect(0,0,Screen.height/3,Screen.height/2.5f),A_write_1);
@@ -221,7 +221,7 @@ public class Players : MonoBehaviour {
 	/// <summary>
 	/// Main list window for the current team.
 	/// </summary>
-	private void mywindow3(int windowID)
+	private void ListWindow(int windowID)
 	{
 		 GUI.DrawTexture(new Rect(0,0,11*Screen.height/20,1.5f*Screen.height),banckgrand);
 		 GUI.DrawTexture(new Rect(Screen.height/40,2.8f*Screen.height/19,Screen.height/2,1.5f*Screen.height),paper);
@@ -571,17 +571,17 @@ GUI.Label(new Rect(0,3.5f*Screen.height/19,Screen.height/5,Screen.height/20),"é€
 
 		// The list window follows the scroll offset. The popups below are drawn at fixed positions
 		// and don't scroll.
-		GUI.Window(0, new Rect(0f,(scroll_y/20),11*Screen.height/20,1.5f*Screen.height),mywindow3,string.Empty);
+		GUI.Window(0, new Rect(0f,(scroll_y/20),11*Screen.height/20,1.5f*Screen.height),ListWindow,string.Empty);
 
 		if(insert_player)
-	    GUI.Window(0, new Rect(Screen.height/9.5f,Screen.height/3.7f,Screen.height/3,Screen.height/2.5f),mywindow,string.Empty);
+	    GUI.Window(0, new Rect(Screen.height/9.5f,Screen.height/3.7f,Screen.height/3,Screen.height/2.5f),EditWindow,string.Empty);
 
 		
 		// An open tip also forces small_show.
 		if(tip)
 		{
 		small_show=true;
-	    GUI.Window(0, new Rect(Screen.height/9.5f,Screen.height/3.7f,Screen.height/3,Screen.height/2.5f), mywindow1,string.Empty);
+	    GUI.Window(0, new Rect(Screen.height/9.5f,Screen.height/3.7f,Screen.height/3,Screen.height/2.5f), TipWindow,string.Empty);
 		}
 
 	    if(small_show)

@@ -191,7 +191,7 @@ public class Times : MonoBehaviour
 	/// Log window: the Record box scrolls by scroll_y, and the back button closes it and resets
 	/// the scroll to the top.
 	/// </summary>
-	void mywindow(int windowID)
+	void LogWindow(int windowID)
 	{
 		GUI.DrawTexture(new Rect(0,0,11*Screen.height/20,Screen.height),bank2);
 		GUI.Box(new Rect(Screen.height/40,scroll_y,Screen.height/2,5*Screen.height),Record);
@@ -302,7 +302,7 @@ public class Times : MonoBehaviour
 		if(message_show==true&&help_show==false&&Plan.WindowShow==false)
 		{
 			small_show=true;
-			GUI.Window (0, new Rect(0,0,11*Screen.height/20,Screen.height), mywindow, " ");
+			GUI.Window (0, new Rect(0,0,11*Screen.height/20,Screen.height), LogWindow, " ");
 		}
 		// The dimming texture is drawn after the window call, on the main screen layer.
 		if(small_show==true)

@@ -51,7 +51,7 @@ public class share : MonoBehaviour
 		};    
 		return writer.Write(textForEncoding);    
 	} 
-	void mywindow1(int windowID)
+	void HelpWindow(int windowID)
 	{
 		GUI.DrawTexture(new Rect(0,0,11*Screen.height/20,Screen.height),bank2);
 		// Help text shares Times.scroll_y with the log, so scrolling position carries between the
@@ -76,7 +76,7 @@ public class share : MonoBehaviour
 			Times.small_show=false;   
 		}
 	}
-	void mywindow(int windowID)
+	void ToolsMenu(int windowID)
 	{
 		if(GUI.Button(new Rect(0,Screen.height/40,Screen.height/3,Screen.height/10),"Download"))
 		{
@@ -114,12 +114,12 @@ public class share : MonoBehaviour
 		if(gongju)
 		{
 			Times.small_show=true;
-			GUI.Window (0, new Rect(Screen.height/9.5f,Screen.height/3.7f,Screen.height/3,Screen.height/2.5f), mywindow, "");
+			GUI.Window (0, new Rect(Screen.height/9.5f,Screen.height/3.7f,Screen.height/3,Screen.height/2.5f), ToolsMenu, "");
 		}
 		if(Times.help_show)
 		{
 			Times.small_show=true;
-			GUI.Window (0, new Rect(0,0,11*Screen.height/20,Screen.height), mywindow1, "");
+			GUI.Window (0, new Rect(0,0,11*Screen.height/20,Screen.height), HelpWindow, "");
 		}
 		// The download window does not set small_show itself; it relies on the tools window having
 		// set it before.
