@@ -34,7 +34,7 @@ public class Plan : MonoBehaviour{
 	public static bool one=false;
 	public static bool two=false;
 	public static bool three=false;
-	public static bool wrong=false;
+	public static bool foul=false;
 	public static bool A_write=false;
 	/// <summary>
 	/// Clear any selection left over from before a scene load.
@@ -44,7 +44,7 @@ public class Plan : MonoBehaviour{
 		one=false;
 		two=false;
 		three=false;
-		wrong=false;
+		foul=false;
 	}
 	void Update () 
 	{
@@ -60,24 +60,24 @@ public class Plan : MonoBehaviour{
 		{
 			two=false;
 			three=false;
-			wrong=false;
+			foul=false;
 		}
 		two=GUI.Toggle(new Rect(Screen.height/6, Screen.height/6+Screen.height*3f/22, Screen.height*3/15, Screen.height/26), two, "得分：+2");
 		if (two)
 		{
 			one=false;
 			three=false;
-			wrong=false;
+			foul=false;
 		}
 		three=GUI.Toggle(new Rect(Screen.height/6, Screen.height/6+Screen.height*4.6f/22, Screen.height*3/15, Screen.height/26), three, "得分：+3");
 		if(three)
 		{
 			one=false;
 			two=false;
-			wrong=false;
+			foul=false;
 		}
-		wrong=GUI.Toggle(new Rect(Screen.height/6, Screen.height/5+Screen.height*6.5f/22, Screen.height*3/15, Screen.height/26), wrong, "犯规：+1");
-		if (wrong)
+		foul=GUI.Toggle(new Rect(Screen.height/6, Screen.height/5+Screen.height*6.5f/22, Screen.height*3/15, Screen.height/26), foul, "犯规：+1");
+		if (foul)
 		{
 			one=false;
 			two=false;
@@ -163,7 +163,7 @@ public class Plan : MonoBehaviour{
 			one=false;
 			two=false;
 			three=false;
-			wrong=false;
+			foul=false;
 			Times.small_show=false;
 			WindowShow=false;
 		}
@@ -171,7 +171,7 @@ public class Plan : MonoBehaviour{
 		// window and updates name_old, and leaves nothing to undo.
 		if (GUI.Button(new Rect(1.2f*Screen.height/4, Screen.height/3+Screen.height*7.5f/23, Screen.height*2.5f/25, Screen.height*1.5f/25), string.Empty))//确认键
 		{
-			if(one&&!two&&!three&&!wrong)
+			if(one&&!two&&!three&&!foul)
 			{
 				Players.score[num]+=1;
 				if (num<=11)
@@ -185,7 +185,7 @@ public class Plan : MonoBehaviour{
 				Times.Record_new1=Players.number[num].ToString()+"号球员"+Players.username[num].ToString()+"在第"+Times.timer_section.ToString()+"节"+Times.timer_minute.ToString()+":"+ Times.timer_second.ToString()+"得1分\n";
 				select_old=1;
 			}
-			else if(two&&!one&&!three&&!wrong)
+			else if(two&&!one&&!three&&!foul)
 			{
 				Players.score[num]+=2;
 				if (num<=11)
@@ -199,7 +199,7 @@ public class Plan : MonoBehaviour{
 				Times.Record_new1=Players.number[num].ToString()+"号球员"+Players.username[num].ToString()+"在第"+Times.timer_section.ToString()+"节"+Times.timer_minute.ToString()+":"+ Times.timer_second.ToString()+"得2分\n";
 				select_old=2;
 			}
-			else if(three&&!two&&!one&&!wrong)
+			else if(three&&!two&&!one&&!foul)
 			{
 				Players.score[num]+=3;
 				if (num<=11)
@@ -213,7 +213,7 @@ public class Plan : MonoBehaviour{
 				Times.Record_new1=Players.number[num].ToString()+"号球员"+Players.username[num].ToString()+"在第"+Times.timer_section.ToString()+"节"+Times.timer_minute.ToString()+":"+ Times.timer_second.ToString()+"得3分\n";
 				select_old=3;
 			}
-			else if(wrong&&(!two&&!three&&!one))
+			else if(foul&&(!two&&!three&&!one))
 			{
 				Players.foul[num]+=1;
 				Times.Record_new1=Players.number[num].ToString()+"号球员"+Players.username[num].ToString()+"在第"+Times.timer_section.ToString()+"节"+Times.timer_minute.ToString()+":"+ Times.timer_second.ToString()+"犯规一次\n";
@@ -227,7 +227,7 @@ public class Plan : MonoBehaviour{
 			one=false;
 			two=false;
 			three=false;
-			wrong=false;
+			foul=false;
 			WindowShow=false;
 			Times.message_show=false;
 			Times.small_show=false;

@@ -16,9 +16,8 @@ public class QR_Code: MonoBehaviour {
 		{	
 			var guid = System.Guid.NewGuid();
 			Lastresult = "http://downloads.example/s/app-qr";    
-			string encodetext = Lastresult;    
-			if (encodetext != null) {    
-				var color32 = Encode (encodetext, encoded.width, encoded.height);    
+			if (Lastresult != null) {    
+				var color32 = Encode (Lastresult, encoded.width, encoded.height);    
 				encoded.SetPixels32 (color32);    
 				encoded.Apply ();    
 				byte[] encodedBytes = encoded.EncodeToPNG ();   

@@ -10,7 +10,7 @@ public class share : MonoBehaviour
 	public Texture retur1;
 	public Texture retur2;
 	public Texture retur3;
-	protected bool gongju=false;
+	protected bool tools_show=false;
 	protected bool IsDownLoad=false;
 	public Texture2D encoded;
 	public string Lastresult;
@@ -26,9 +26,8 @@ public class share : MonoBehaviour
 		{	
 			var guid = System.Guid.NewGuid();
 			Lastresult = "http://downloads.example/s/app-share";    
-			string encodetext = Lastresult;    
-			if (encodetext != null) {    
-				var color32 = Encode (encodetext, encoded.width, encoded.height);    
+			if (Lastresult != null) {    
+				var color32 = Encode (Lastresult, encoded.width, encoded.height);    
 				encoded.SetPixels32 (color32);    
 				encoded.Apply ();    
 				byte[] encodedBytes = encoded.EncodeToPNG ();   
@@ -81,7 +80,7 @@ public class share : MonoBehaviour
 		if(GUI.Button(new Rect(0,Screen.height/40,Screen.height/3,Screen.height/10),"Download"))
 		{
 			IsDownLoad=true;
-			gongju=false;			
+			tools_show=false;			
 		}
 		if(GUI.Button(new Rect(0,5*Screen.height/40,Screen.height/3,Screen.height/10),"Game over"))
 		{
@@ -90,11 +89,11 @@ public class share : MonoBehaviour
 		if(GUI.Button(new Rect(0,9*Screen.height/40,Screen.height/3,Screen.height/10),"Help me"))
 		{
 			Times.help_show=true;
-			gongju=false;
+			tools_show=false;
 		}
 		if(GUI.Button(new Rect(0,12*Screen.height/40,Screen.height/3,Screen.height/10),"Cancel"))
 		{
-			gongju=false;
+			tools_show=false;
 			Times.small_show=false;
 		}
 	}
@@ -107,11 +106,11 @@ public class share : MonoBehaviour
 		// The tools button sits over the banketll icon that Times draws at the same rectangle.
 		if(GUI.Button(new Rect(Screen.height/80,0,Screen.height/8,Screen.height/8),""))
 		{
-			gongju=true;
+			tools_show=true;
 		}
 		// All three windows use ID 0, and each sets Times.small_show to block the main screen's
 		// buttons.
-		if(gongju)
+		if(tools_show)
 		{
 			Times.small_show=true;
 			GUI.Window (0, new Rect(Screen.height/9.5f,Screen.height/3.7f,Screen.height/3,Screen.height/2.5f), ToolsMenu, "");
