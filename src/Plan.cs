@@ -54,7 +54,7 @@ public class Plan : MonoBehaviour{
 	/// </summary>
 	void ScoreWindow (int windowID)
 	{
-		GUI.Button(new Rect((Screen.height)*1.3f/7, Screen.height/18f, Screen.height/12, Screen.height/13),Players.number[num].ToString());//队内编号
+		GUI.Button(new Rect((Screen.height)*1.3f/7, Screen.height/18f, Screen.height/12, Screen.height/13),Players.number[num]);//队内编号
 		one=GUI.Toggle(new Rect(Screen.height/6, Screen.height/6+Screen.height*1.5f/25, Screen.height*3/15, Screen.height/26), one, "得分：+1");
 		if (one)
 		{
@@ -182,7 +182,7 @@ public class Plan : MonoBehaviour{
 				{
 					total_score_2+=1;
 				}
-				Times.Record_new1=Players.number[num].ToString()+"号球员"+Players.username[num].ToString()+"在第"+Times.timer_section.ToString()+"节"+Times.timer_minute.ToString()+":"+ Times.timer_second.ToString()+"得1分\n";
+				Times.Record_new1=Players.number[num]+"号球员"+Players.username[num]+"在第"+Times.timer_section.ToString()+"节"+Times.timer_minute.ToString()+":"+ Times.timer_second.ToString()+"得1分\n";
 				select_old=1;
 			}
 			else if(two&&!one&&!three&&!foul)
@@ -196,7 +196,7 @@ public class Plan : MonoBehaviour{
 				{
 					total_score_2+=2;
 				}
-				Times.Record_new1=Players.number[num].ToString()+"号球员"+Players.username[num].ToString()+"在第"+Times.timer_section.ToString()+"节"+Times.timer_minute.ToString()+":"+ Times.timer_second.ToString()+"得2分\n";
+				Times.Record_new1=Players.number[num]+"号球员"+Players.username[num]+"在第"+Times.timer_section.ToString()+"节"+Times.timer_minute.ToString()+":"+ Times.timer_second.ToString()+"得2分\n";
 				select_old=2;
 			}
 			else if(three&&!two&&!one&&!foul)
@@ -210,13 +210,13 @@ public class Plan : MonoBehaviour{
 				{
 					total_score_2+=3;
 				}
-				Times.Record_new1=Players.number[num].ToString()+"号球员"+Players.username[num].ToString()+"在第"+Times.timer_section.ToString()+"节"+Times.timer_minute.ToString()+":"+ Times.timer_second.ToString()+"得3分\n";
+				Times.Record_new1=Players.number[num]+"号球员"+Players.username[num]+"在第"+Times.timer_section.ToString()+"节"+Times.timer_minute.ToString()+":"+ Times.timer_second.ToString()+"得3分\n";
 				select_old=3;
 			}
 			else if(foul&&(!two&&!three&&!one))
 			{
 				Players.foul[num]+=1;
-				Times.Record_new1=Players.number[num].ToString()+"号球员"+Players.username[num].ToString()+"在第"+Times.timer_section.ToString()+"节"+Times.timer_minute.ToString()+":"+ Times.timer_second.ToString()+"犯规一次\n";
+				Times.Record_new1=Players.number[num]+"号球员"+Players.username[num]+"在第"+Times.timer_section.ToString()+"节"+Times.timer_minute.ToString()+":"+ Times.timer_second.ToString()+"犯规一次\n";
 				select_old=4;
 			}
 			else
@@ -290,7 +290,7 @@ public class Plan : MonoBehaviour{
 							return;
 						}
 					}
-					GUI.Button(new Rect(Screen.height/40, 3.1f*Screen.height/8+i*Screen.height/10.5f, Screen.height/10.5f, Screen.height/10.5f), Players.number[i].ToString());
+					GUI.Button(new Rect(Screen.height/40, 3.1f*Screen.height/8+i*Screen.height/10.5f, Screen.height/10.5f, Screen.height/10.5f), Players.number[i]);
 					GUI.Label(new Rect(Screen.height*4.5f/40, 3.1f*Screen.height/8+i*Screen.height/10.5f, Screen.height*3/20, Screen.height/10.5f), "得分："+Players.score[i].ToString()+"分\n犯规："+Players.foul[i].ToString()+"次");
 				}
 			}
@@ -330,7 +330,7 @@ public class Plan : MonoBehaviour{
 							return;
 						}
 					}
-					GUI.Button(new Rect(1.2f*Screen.height/4, 3.1f*Screen.height/8+(i-12)*Screen.height/10.5f, Screen.height/10.5f, Screen.height/10.5f), Players.number[i].ToString());
+					GUI.Button(new Rect(1.2f*Screen.height/4, 3.1f*Screen.height/8+(i-12)*Screen.height/10.5f, Screen.height/10.5f, Screen.height/10.5f), Players.number[i]);
 					GUI.Label(new Rect((Screen.height*16f/40), 3.1f*Screen.height/8+(i-12)*Screen.height/10.5f, Screen.height*3/20, Screen.height/10.5f), "得分："+Players.score[i].ToString()+"分\n犯规："+Players.foul[i].ToString()+"次");
 				}
 			}

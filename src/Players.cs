@@ -353,7 +353,7 @@ public class Players : MonoBehaviour {
 					order[i]="首发";
 			}
 
-			GUI.Label(new Rect((6f*Screen.height/40),(i+2.5f)*Screen.height/10,2.5f*Screen.height/20,Screen.height/10),username[i].ToString());
+			GUI.Label(new Rect((6f*Screen.height/40),(i+2.5f)*Screen.height/10,2.5f*Screen.height/20,Screen.height/10),username[i]);
 			GUI.Label(new Rect((11*Screen.height/40),(i+2.5f)*Screen.height/10,Screen.height/10,Screen.height/10),score[i].ToString());
 			GUI.Label(new Rect((15*Screen.height/40),(i+2.5f)*Screen.height/10,Screen.height/10,Screen.height/10),foul[i].ToString());
 			GUI.DrawTexture(new Rect((18.5f*Screen.height/40),(i+2.6f)*Screen.height/10,Screen.height/15,Screen.height/15),clear[k]);
@@ -529,7 +529,7 @@ GUI.Label(new Rect(0,3.5f*Screen.height/19,Screen.height/5,Screen.height/20),"�
 			{
 		GUI.DrawTexture(new Rect((1*Screen.height/20),(i+2.5f)*Screen.height/10,Screen.height/10,Screen.height/10),color[i]);
 			GUI.Button(new Rect((1*Screen.height/20),(i+2.5f)*Screen.height/10,Screen.height/10,Screen.height/10),number[i]);
-			GUI.Label(new Rect((7*Screen.height/40),(i+2.5f)*Screen.height/10,2.5f*Screen.height/20,Screen.height/10),username[i].ToString());
+			GUI.Label(new Rect((7*Screen.height/40),(i+2.5f)*Screen.height/10,2.5f*Screen.height/20,Screen.height/10),username[i]);
 			GUI.Label(new Rect((12*Screen.height/40),(i+2.5f)*Screen.height/10,Screen.height/10,Screen.height/10),score[i].ToString());
 			GUI.Label(new Rect((17*Screen.height/40),(i+2.5f)*Screen.height/10,Screen.height/10,Screen.height/10),foul[i].ToString());
 			}
