@@ -175,8 +175,8 @@ public class Times : MonoBehaviour
 				overtime=false;
 			}
 		}
-		// Record_new1 is appended to Record once, then both are cleared, so posting the same text
-		// twice in a row logs it twice.
+		// Record_new1 is appended to Record once and then cleared back to Record_new2's empty
+		// value, so posting the same text twice in a row logs it twice.
 		if(Record_new1==Record_new2)
 		{
 			return;
@@ -184,7 +184,7 @@ public class Times : MonoBehaviour
 		if(Record_new1!=Record_new2)
 		{
 			Record=Record+Record_new1;
-			Record_new2=Record_new1=string.Empty;
+			Record_new1=string.Empty;
 		}
 	}
 	/// <summary>
